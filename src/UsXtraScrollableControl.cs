@@ -1,8 +1,5 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ListControls;
-using DevExpress.XtraEditors.Scroller;
 using System.Windows.Forms;
 
 namespace PriroRio.UpdateView

@@ -223,7 +223,7 @@ namespace PriroRio.UpdateView.Dialogs
                     iconBox.Image = global::System.Drawing.SystemIcons.Question.ToBitmap();
                     iconVisible = true;
                     break;
-                case AstMessageBoxIcon.No:
+                case AstMessageBoxIcon.None:
                 default:
                     iconVisible = false;
                     break;

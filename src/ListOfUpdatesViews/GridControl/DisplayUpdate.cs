@@ -4,7 +4,6 @@ using System.Drawing;
 using PriroRio.Common;
 using PriroRio.UpdatePresentation;
 using PriroRio.UpdateView.Properties;
-using TELRAVIK.Utilities;
 
 namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
 {

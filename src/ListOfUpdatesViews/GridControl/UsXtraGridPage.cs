@@ -60,7 +60,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             notificationItems = new List<LayoutControlItem>();
             sectionCounts = new Dictionary<UpdateSeverity, int>();
 
-            this.Localize();
+            Localizer.Localize(this);
         }
 
         #endregion
@@ -867,7 +867,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         {
             if (downloadMode == OptionsDownloadMode.IncompatibilityPopup)
             {
-                var severity = critical ? AstMessageBoxIcon.Stop : AstMessageBoxIcon.Warning;
+                var severity = critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning;
                 var buttons = AstMessageBoxButtons.ViewIncompatibilitiesProceedWithInstallation;
                 DialogResult res = (DialogResult)AstMessageBox.Show(
                     critical ? UpdateView.Properties.Resources.IncompatibilitiesPrompt_Critical :
@@ -877,7 +877,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             }
             else  // DownloadOnly
             {
-                var severity = critical ? AstMessageBoxIcon.Stop : AstMessageBoxIcon.Warning;
+                var severity = critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning;
                 var buttons = AstMessageBoxButtons.ViewIncompatibilitiesProceedWithDownload;
                 DialogResult res = (DialogResult)AstMessageBox.Show(
                     Properties.Resources.IncompatibilitiesPrompt_Save,

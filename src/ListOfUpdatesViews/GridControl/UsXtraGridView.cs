@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using PriroRio.Common;
 using PriroRio.UpdateView.Properties;
-using TELRAVIK.Vi.Utility;
 
 namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
 {

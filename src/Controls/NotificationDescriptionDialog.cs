@@ -1,0 +1,62 @@
+using System.Drawing;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using PriroRio.Common;
+using PriroRio.UpdateView.Properties;
+
+namespace PriroRio.UpdateView.Controls
+{
+    /// <summary>
+    /// Shows the full title, description and link of one notification.
+    /// </summary>
+    public partial class NotificationDescriptionDialog : Form
+    {
+        /// <summary>Vertical space between the stacked controls.</summary>
+        private const int Spacing = 10;
+
+        private readonly Notification notification;
+
+        /// <summary>Initializes the dialog; the caption becomes the window title.</summary>
+        public NotificationDescriptionDialog(Notification notification, string caption, IUpdateEngine engine)
+        {
+            InitializeComponent();
+            this.notification = notification;
+
+            this.Text = caption;
+            this.closeButton.Text = Resources.Control_okButton;
+
+            // Bold tags are meant for HTML labels; a plain label would show them.
+            string title = ResourceUtils.GetNotificationTitle(notification, engine.Report, engine.RegistryUtils);
+            this.titleLabel.Text = Regex.Replace(title ?? string.Empty, "</?b>", string.Empty, RegexOptions.IgnoreCase);
+            this.descriptionLabel.Text = notification.Description;
+            FitHeight(this.titleLabel);
+            FitHeight(this.descriptionLabel);
+            this.urlLinkLabel.Text = notification.Url;
+            bool hasUrl = !string.IsNullOrEmpty(notification.Url);
+            this.urlLinkLabel.Visible = hasUrl;
+
+            // Stack the labels and fit the form height to them.
+            this.descriptionLabel.Top = this.titleLabel.Bottom + Spacing;
+            int bottom = this.descriptionLabel.Bottom;
+            if (hasUrl)
+            {
+                this.urlLinkLabel.Top = bottom + Spacing;
+                bottom = this.urlLinkLabel.Bottom;
+            }
+            this.ClientSize = new Size(this.ClientSize.Width, bottom + Spacing + this.closeButton.Height + 12);
+        }
+
+        /// <summary>Opens the notification's address.</summary>
+        private void urlLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            new UrlLauncher().LaunchUrl(this.notification.Url);
+        }
+
+        /// <summary>Makes a fixed-width label tall enough for its wrapped text.</summary>
+        private static void FitHeight(Label label)
+        {
+            Size size = TextRenderer.MeasureText(label.Text, label.Font, new Size(label.Width, int.MaxValue), TextFormatFlags.WordBreak);
+            label.Height = size.Height + 2;
+        }
+    }
+}
