@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 
 namespace PriroRio.Common
@@ -11,13 +12,17 @@ namespace PriroRio.Common
     }
 
     /// <summary>
-    /// Opens an address with the handler the system has for it.
+    /// Opens an address with the handler the system has for it: the shell on Windows, xdg-open
+    /// elsewhere.
     /// </summary>
     public class UrlLauncher : IUrlLauncher
     {
         public void LaunchUrl(string url)
         {
-            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            ProcessStartInfo start = Environment.OSVersion.Platform == PlatformID.Win32NT
+                ? new ProcessStartInfo(url) { UseShellExecute = true }
+                : new ProcessStartInfo("xdg-open", "\"" + url + "\"") { UseShellExecute = false };
+            Process.Start(start);
         }
     }
 }

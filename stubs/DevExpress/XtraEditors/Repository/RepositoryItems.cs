@@ -2,8 +2,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
@@ -76,12 +74,6 @@ namespace DevExpress.XtraEditors.Repository
             return 0;
         }
 
-        /// <summary>True for items whose drawing moves by itself.</summary>
-        internal virtual bool IsAnimated
-        {
-            get { return false; }
-        }
-
         /// <summary>Draws text with the appearance's font, colour and alignment.</summary>
         internal static void DrawText(Graphics g, string text, Rectangle r, AppearanceObject appearance, bool wrap)
         {
@@ -114,7 +106,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         /// <summary>Draws an image centred in r, shrunk (keeping its shape) when larger.</summary>
-        internal static void DrawImage(Graphics g, Image image, Rectangle r, bool squeeze, bool disabled)
+        internal static void DrawImage(Graphics g, Image image, Rectangle r, bool squeeze)
         {
             Size size = image.Size;
             if (squeeze && (size.Width > r.Width || size.Height > r.Height))
@@ -122,18 +114,7 @@ namespace DevExpress.XtraEditors.Repository
                 float scale = Math.Min((float)r.Width / size.Width, (float)r.Height / size.Height);
                 size = new Size(Math.Max(1, (int)(size.Width * scale)), Math.Max(1, (int)(size.Height * scale)));
             }
-            Rectangle target = new Rectangle(r.X + (r.Width - size.Width) / 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height);
-            if (disabled)
-            {
-                using (Bitmap copy = new Bitmap(image, size))
-                {
-                    ControlPaint.DrawImageDisabled(g, copy, target.X, target.Y, Color.Transparent);
-                }
-            }
-            else
-            {
-                g.DrawImage(image, target);
-            }
+            g.DrawImage(image, r.X + (r.Width - size.Width) / 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height);
         }
     }
 
@@ -148,7 +129,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Standard box, or the three pictures (nothing where none is set).</summary>
         public CheckStyles CheckStyle { get; set; }
 
-        /// <summary>Picture for a true value with the UserDefined style.</summary>
+        /// <summary>Picture for a true value with the UserDefined style (drawn as is, also when disabled).</summary>
         public Image PictureChecked { get; set; }
 
         /// <summary>Picture for a null value with the UserDefined style.</summary>
@@ -165,11 +146,6 @@ namespace DevExpress.XtraEditors.Repository
             return new CheckEditViewInfo(this);
         }
 
-        internal override int GetBestWidth(Graphics g, object value, Font font)
-        {
-            return 20;
-        }
-
         internal override void DrawContent(Graphics g, BaseEditViewInfo info, AppearanceObject appearance)
         {
             CheckEditViewInfo check = info as CheckEditViewInfo;
@@ -180,7 +156,7 @@ namespace DevExpress.XtraEditors.Repository
                 Image picture = info.EditValue is bool ? ((bool)info.EditValue ? this.PictureChecked : this.PictureUnchecked) : this.PictureGrayed;
                 if (picture != null)
                 {
-                    DrawImage(g, picture, r, true, disabled);
+                    DrawImage(g, picture, r, true);
                 }
                 return;
             }
@@ -194,8 +170,6 @@ namespace DevExpress.XtraEditors.Repository
             }
             if (info.EditValue is bool && (bool)info.EditValue)
             {
-                SmoothingMode old = g.SmoothingMode;
-                g.SmoothingMode = SmoothingMode.AntiAlias;
                 using (Pen mark = new Pen(disabled ? SystemColors.GrayText : Color.Black, 2f))
                 {
                     g.DrawLines(mark, new[]
@@ -205,7 +179,6 @@ namespace DevExpress.XtraEditors.Repository
                         new PointF(box.X + box.Width * 0.8f, box.Y + box.Height * 0.25f)
                     });
                 }
-                g.SmoothingMode = old;
             }
         }
     }
@@ -256,7 +229,7 @@ namespace DevExpress.XtraEditors.Repository
             Image image = info.EditValue as Image;
             if (image != null)
             {
-                DrawImage(g, image, info.ContentBounds, this.SizeMode == PictureSizeMode.Squeeze, false);
+                DrawImage(g, image, info.ContentBounds, this.SizeMode == PictureSizeMode.Squeeze);
             }
             else
             {
@@ -285,29 +258,10 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Whether the percentage is written on the bar.</summary>
         public bool ShowTitle { get; set; }
 
-        internal override int GetBestWidth(Graphics g, object value, Font font)
-        {
-            return 100;
-        }
-
         internal override void DrawContent(Graphics g, BaseEditViewInfo info, AppearanceObject appearance)
         {
             Rectangle r = info.ContentBounds;
-            int value = 0;
-            if (info.EditValue != null)
-            {
-                try
-                {
-                    value = Convert.ToInt32(info.EditValue);
-                }
-                catch (FormatException)
-                {
-                }
-                catch (InvalidCastException)
-                {
-                }
-            }
-            value = Math.Max(Minimum, Math.Min(Maximum, value));
+            int value = info.EditValue is int ? Math.Max(Minimum, Math.Min(Maximum, (int)info.EditValue)) : Minimum;
             Rectangle inner = DrawTrack(g, r, this.BorderStyle);
             int filled = inner.Width * (value - Minimum) / (Maximum - Minimum);
             DrawBlocks(g, new Rectangle(inner.X, inner.Y, filled, inner.Height), inner, this.ProgressViewStyle == ProgressViewStyle.Broken);
@@ -375,16 +329,6 @@ namespace DevExpress.XtraEditors.Repository
 
         /// <summary>Whether the value can be edited (the grid never edits in place).</summary>
         public bool ReadOnly { get; set; }
-
-        internal override bool IsAnimated
-        {
-            get { return true; }
-        }
-
-        internal override int GetBestWidth(Graphics g, object value, Font font)
-        {
-            return 100;
-        }
 
         internal override void DrawContent(Graphics g, BaseEditViewInfo info, AppearanceObject appearance)
         {

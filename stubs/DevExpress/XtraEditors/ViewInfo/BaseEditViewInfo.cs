@@ -18,10 +18,8 @@ namespace DevExpress.XtraEditors.ViewInfo
         /// <summary>The area the editor is drawn in, in grid client coordinates.</summary>
         public Rectangle Bounds { get; set; }
 
-        /// <summary>The repository item that draws the cell.</summary>
-        internal RepositoryItem Item { get; private set; }
+        internal RepositoryItem Item { get; }
 
-        /// <summary>The cell value.</summary>
         internal object EditValue { get; set; }
 
         /// <summary>The inner area left after the padding, computed by CalcViewInfo.</summary>
@@ -48,7 +46,7 @@ namespace DevExpress.XtraEditors.ViewInfo
         }
 
         /// <summary>How the check box itself is drawn.</summary>
-        public CheckEditCheckInfo CheckInfo { get; private set; }
+        public CheckEditCheckInfo CheckInfo { get; }
     }
 
     /// <summary>

@@ -1,5 +1,4 @@
 // Part of the stand-in for the DevExpress WinForms suite (not the real library), written from how src/ uses it.
-using System.Collections.Generic;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -15,15 +14,6 @@ namespace DevExpress.XtraGrid.Columns
         private bool visible;
         private int visibleIndex = -1;
         private int width = 75;
-
-        /// <summary>Creates a hidden column.</summary>
-        public GridColumn()
-        {
-            this.MinWidth = 20;
-            this.OptionsColumn = new GridColumnOptions();
-            this.AppearanceCell = new AppearanceObject();
-            this.AppearanceHeader = new AppearanceObject();
-        }
 
         /// <summary>Caption (used as {0} of the group format).</summary>
         public string Caption { get; set; }
@@ -62,19 +52,19 @@ namespace DevExpress.XtraGrid.Columns
         public int MaxWidth { get; set; }
 
         /// <summary>Smallest width.</summary>
-        public int MinWidth { get; set; }
+        public int MinWidth { get; set; } = 20;
 
         /// <summary>Custom sorting raises GridView.CustomColumnSort.</summary>
         public ColumnSortMode SortMode { get; set; }
 
         /// <summary>Column behaviour options.</summary>
-        public GridColumnOptions OptionsColumn { get; private set; }
+        public GridColumnOptions OptionsColumn { get; } = new GridColumnOptions();
 
         /// <summary>Appearance of the column's cells.</summary>
-        public AppearanceObject AppearanceCell { get; private set; }
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 
         /// <summary>Appearance of the column header (headers are not shown).</summary>
-        public AppearanceObject AppearanceHeader { get; private set; }
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
         /// <summary>Grouping level of the column, or -1 when not grouped.</summary>
         public int GroupIndex
@@ -88,7 +78,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.View == null ? -1 : this.View.Columns.Items.IndexOf(this); }
         }
 
-        /// <summary>The view that owns the column.</summary>
         internal GridView View { get; set; }
 
         /// <summary>The visible index as set, whether or not the column is shown.</summary>
@@ -97,10 +86,8 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.visibleIndex; }
         }
 
-        /// <summary>Left edge in the last layout.</summary>
         internal int LayoutX { get; set; }
 
-        /// <summary>Width in the last layout.</summary>
         internal int LayoutWidth { get; set; }
 
         private void OnChanged()
@@ -119,52 +106,22 @@ namespace DevExpress.XtraGrid.Columns
     {
         internal GridColumnOptions()
         {
-            this.ShowCaption = true;
-            this.AllowEdit = true;
-            this.AllowFocus = true;
         }
 
         /// <summary>BestFitColumns and the auto width leave the width alone.</summary>
         public bool FixedWidth { get; set; }
 
         /// <summary>Whether the caption is shown in the header.</summary>
-        public bool ShowCaption { get; set; }
+        public bool ShowCaption { get; set; } = true;
 
         /// <summary>Whether cells may be edited.</summary>
-        public bool AllowEdit { get; set; }
+        public bool AllowEdit { get; set; } = true;
 
         /// <summary>Whether values are read-only.</summary>
         public bool ReadOnly { get; set; }
 
         /// <summary>Whether cells take focus.</summary>
-        public bool AllowFocus { get; set; }
-    }
-
-    /// <summary>
-    /// The columns of a view, in AbsoluteIndex order.
-    /// </summary>
-    public class GridColumnCollection
-    {
-        private readonly GridView view;
-
-        internal GridColumnCollection(GridView view)
-        {
-            this.view = view;
-            this.Items = new List<GridColumn>();
-        }
-
-        internal List<GridColumn> Items { get; private set; }
-
-        /// <summary>Adds columns at the end.</summary>
-        public void AddRange(GridColumn[] columns)
-        {
-            foreach (GridColumn column in columns)
-            {
-                column.View = this.view;
-                this.Items.Add(column);
-            }
-            this.view.LayoutChanged();
-        }
+        public bool AllowFocus { get; set; } = true;
     }
 
     /// <summary>
@@ -179,31 +136,8 @@ namespace DevExpress.XtraGrid.Columns
             this.SortOrder = sortOrder;
         }
 
-        internal GridColumn Column { get; private set; }
+        internal GridColumn Column { get; }
 
-        internal ColumnSortOrder SortOrder { get; private set; }
-    }
-
-    /// <summary>
-    /// The sort order of a view.
-    /// </summary>
-    public class GridColumnSortInfoCollection
-    {
-        private readonly GridView view;
-
-        internal GridColumnSortInfoCollection(GridView view)
-        {
-            this.view = view;
-            this.Items = new List<GridColumnSortInfo>();
-        }
-
-        internal List<GridColumnSortInfo> Items { get; private set; }
-
-        /// <summary>Adds entries at the end and regroups.</summary>
-        public void AddRange(GridColumnSortInfo[] sortInfos)
-        {
-            this.Items.AddRange(sortInfos);
-            this.view.RefreshData();
-        }
+        internal ColumnSortOrder SortOrder { get; }
     }
 }

@@ -7,14 +7,12 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    /// <summary>
-    /// A view that presents a grid control's data; GridView is the only kind.
-    /// </summary>
+    /// <summary>A view that presents a grid control's data; GridView is the only kind.</summary>
     public class BaseView : Component
     {
     }
 
-    /// <summary>When the filter panel is shown.</summary>
+    /// <summary>When the filter panel is shown (it never is here).</summary>
     public enum ShowFilterPanelMode
     {
         /// <summary>When a filter is set.</summary>
@@ -27,148 +25,121 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
     /// <summary>
-    /// Data of GridView.CustomDrawCell, raised before a data cell is painted; changes to Appearance and to
-    /// the cell's view info are honoured by the painting that follows.
+    /// Data of GridView.CustomDrawCell, raised before a data cell is painted; the painting that follows honours
+    /// changes to Appearance and to the cell's view info.
     /// </summary>
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        internal RowCellCustomDrawEventArgs(Graphics graphics, GridColumn column, int rowHandle, object cellValue, AppearanceObject appearance, object cell)
+        internal RowCellCustomDrawEventArgs()
         {
-            this.Graphics = graphics;
-            this.Column = column;
-            this.RowHandle = rowHandle;
-            this.CellValue = cellValue;
-            this.Appearance = appearance;
-            this.Cell = cell;
         }
 
         /// <summary>The column of the cell.</summary>
-        public GridColumn Column { get; private set; }
+        public GridColumn Column { get; internal set; }
 
         /// <summary>The data row handle of the cell.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; internal set; }
 
-        /// <summary>The cell value.</summary>
-        public object CellValue { get; private set; }
+        public object CellValue { get; internal set; }
 
-        /// <summary>This cell's own appearance; never has a null Font.</summary>
-        public AppearanceObject Appearance { get; private set; }
+        /// <summary>This cell's own appearance; its Font is never null.</summary>
+        public AppearanceObject Appearance { get; internal set; }
 
         /// <summary>The cell (a GridCellInfo).</summary>
-        public object Cell { get; private set; }
+        public object Cell { get; internal set; }
 
         /// <summary>The graphics being painted on.</summary>
-        public Graphics Graphics { get; private set; }
+        public Graphics Graphics { get; internal set; }
     }
 
     /// <summary>Handler of GridView.CustomDrawGroupRow.</summary>
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 
-    /// <summary>
-    /// Data of GridView.CustomDrawGroupRow, raised before a group row is painted.
-    /// </summary>
+    /// <summary>Data of GridView.CustomDrawGroupRow, raised before a group row is painted.</summary>
     public class RowObjectCustomDrawEventArgs : EventArgs
     {
-        internal RowObjectCustomDrawEventArgs(int rowHandle, AppearanceObject appearance)
+        internal RowObjectCustomDrawEventArgs()
         {
-            this.RowHandle = rowHandle;
-            this.Appearance = appearance;
         }
 
         /// <summary>True skips the default painting.</summary>
         public bool Handled { get; set; }
 
         /// <summary>The group row handle.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; internal set; }
 
-        /// <summary>This row's own appearance; never has a null Font.</summary>
-        public AppearanceObject Appearance { get; private set; }
+        /// <summary>This row's own appearance; its Font is never null.</summary>
+        public AppearanceObject Appearance { get; internal set; }
     }
 
     /// <summary>Handler of GridView.GroupRowExpanding.</summary>
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
-    /// <summary>
-    /// Data of GridView.GroupRowExpanding; Allow = false keeps the row collapsed.
-    /// </summary>
+    /// <summary>Data of GridView.GroupRowExpanding; Allow = false keeps the row collapsed.</summary>
     public class RowAllowEventArgs : EventArgs
     {
-        internal RowAllowEventArgs(int rowHandle)
+        internal RowAllowEventArgs()
         {
-            this.RowHandle = rowHandle;
-            this.Allow = true;
         }
 
-        /// <summary>Whether the action may go ahead.</summary>
-        public bool Allow { get; set; }
+        /// <summary>Whether the action may go ahead (true to start with).</summary>
+        public bool Allow { get; set; } = true;
 
         /// <summary>The group row handle.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; internal set; }
     }
 
     /// <summary>Handler of GridView.FocusedRowChanged.</summary>
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    /// <summary>
-    /// Data of GridView.FocusedRowChanged.
-    /// </summary>
+    /// <summary>Data of GridView.FocusedRowChanged.</summary>
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        internal FocusedRowChangedEventArgs(int focusedRowHandle)
+        internal FocusedRowChangedEventArgs()
         {
-            this.FocusedRowHandle = focusedRowHandle;
         }
 
         /// <summary>The newly focused row handle.</summary>
-        public int FocusedRowHandle { get; private set; }
+        public int FocusedRowHandle { get; internal set; }
     }
 
     /// <summary>Handler of GridView.CellValueChanged.</summary>
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    /// <summary>
-    /// Data of GridView.CellValueChanged.
-    /// </summary>
+    /// <summary>Data of GridView.CellValueChanged.</summary>
     public class CellValueChangedEventArgs : EventArgs
     {
-        internal CellValueChangedEventArgs(int rowHandle, GridColumn column)
+        internal CellValueChangedEventArgs()
         {
-            this.RowHandle = rowHandle;
-            this.Column = column;
         }
 
         /// <summary>The column of the changed cell.</summary>
-        public GridColumn Column { get; private set; }
+        public GridColumn Column { get; internal set; }
 
         /// <summary>The data row handle of the changed cell.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; internal set; }
     }
 
     /// <summary>Handler of GridView.CustomColumnSort.</summary>
     public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
 
-    /// <summary>
-    /// Data of GridView.CustomColumnSort: compares two values of a custom-sorted column.
-    /// </summary>
+    /// <summary>Data of GridView.CustomColumnSort: compares two values of a custom-sorted column.</summary>
     public class CustomColumnSortEventArgs : EventArgs
     {
-        internal CustomColumnSortEventArgs(GridColumn column, object value1, object value2)
+        internal CustomColumnSortEventArgs()
         {
-            this.Column = column;
-            this.Value1 = value1;
-            this.Value2 = value2;
         }
 
         /// <summary>The column being sorted.</summary>
-        public GridColumn Column { get; private set; }
+        public GridColumn Column { get; internal set; }
 
         /// <summary>The first value (may be null).</summary>
-        public object Value1 { get; private set; }
+        public object Value1 { get; internal set; }
 
         /// <summary>The second value (may be null).</summary>
-        public object Value2 { get; private set; }
+        public object Value2 { get; internal set; }
 
-        /// <summary>Negative puts Value1 first, positive Value2, zero keeps list order.</summary>
+        /// <summary>Negative puts Value1 first, positive Value2; zero falls back to comparing the values.</summary>
         public int Result { get; set; }
 
         /// <summary>Set true for the grid to use Result.</summary>

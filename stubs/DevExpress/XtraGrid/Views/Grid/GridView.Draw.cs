@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
@@ -27,7 +26,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool layoutValid;
         private int viewWidth;
 
-        /// <summary>Pixels scrolled off the top.</summary>
         internal int TopOffset { get; set; }
 
         /// <summary>Scrolls data row rowHandle into view, expanding its groups when collapsed.</summary>
@@ -201,14 +199,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     this.DrawDataRow(g, row.Handle, bounds, columns);
                 }
-                if (row.Handle == this.focusedRowHandle && this.FocusRectStyle != DrawFocusRectStyle.None && this.gridControl.Focused)
-                {
-                    ControlPaint.DrawFocusRectangle(g, bounds);
-                }
-            }
-            if (this.BorderStyle != BorderStyles.NoBorder)
-            {
-                g.DrawRectangle(SystemPens.ControlDark, 0, 0, this.gridControl.ClientSize.Width - 1, this.gridControl.ClientSize.Height - 1);
             }
         }
 
@@ -217,28 +207,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             this.EnsureLayout();
             int index = this.rows.FindIndex(r => r.Handle == this.focusedRowHandle);
-            int target = index;
             int page = Math.Max(1, this.gridControl.ClientSize.Height / 24);
             bool isGroup = this.IsGroupRow(this.focusedRowHandle);
+            int target;
             switch (key)
             {
                 case Keys.Up:
-                    target = index - 1;
-                    break;
                 case Keys.Down:
-                    target = index + 1;
-                    break;
                 case Keys.PageUp:
-                    target = index - page;
-                    break;
                 case Keys.PageDown:
-                    target = index + page;
+                    target = index + (key == Keys.Up ? -1 : key == Keys.Down ? 1 : key == Keys.PageUp ? -page : page);
                     break;
                 case Keys.Home:
-                    target = 0;
-                    break;
                 case Keys.End:
-                    target = this.rows.Count - 1;
+                    target = key == Keys.Home ? 0 : this.rows.Count - 1;
                     break;
                 case Keys.Right:
                 case Keys.Add:
@@ -276,11 +258,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raises MouseDown, then focuses the row pressed and toggles a group on its button or a double click.</summary>
         internal void ProcessMouseDown(MouseEventArgs e)
         {
-            MouseEventHandler handler = this.MouseDown;
-            if (handler != null)
-            {
-                handler(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
-            }
+            this.MouseDown?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
             if (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)
             {
                 return;
@@ -304,14 +282,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>Raises KeyPress with the view as sender.</summary>
         internal void ProcessKeyPress(KeyPressEventArgs e)
         {
-            KeyPressEventHandler handler = this.KeyPress;
-            if (handler != null)
-            {
-                handler(this, e);
-            }
+            this.KeyPress?.Invoke(this, e);
         }
 
         private static int ClampWidth(GridColumn column, int width)
@@ -326,12 +299,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Expands a group the user asked to, unless a GroupRowExpanding handler refuses.</summary>
         private void ExpandGroupByUser(int rowHandle)
         {
-            RowAllowEventArgs e = new RowAllowEventArgs(rowHandle);
-            RowAllowEventHandler handler = this.GroupRowExpanding;
-            if (handler != null)
-            {
-                handler(this, e);
-            }
+            RowAllowEventArgs e = new RowAllowEventArgs { RowHandle = rowHandle };
+            this.GroupRowExpanding?.Invoke(this, e);
             if (e.Allow && this.collapsed.Remove(rowHandle))
             {
                 this.LayoutChanged();
@@ -378,12 +347,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             AppearanceObject appearance = this.Appearance.GroupRow.Clone();
             this.ApplyDefaults(appearance, group.Handle == this.focusedRowHandle);
-            RowObjectCustomDrawEventArgs e = new RowObjectCustomDrawEventArgs(group.Handle, appearance);
-            RowObjectCustomDrawEventHandler handler = this.CustomDrawGroupRow;
-            if (handler != null)
-            {
-                handler(this, e);
-            }
+            RowObjectCustomDrawEventArgs e = new RowObjectCustomDrawEventArgs { RowHandle = group.Handle, Appearance = appearance };
+            this.CustomDrawGroupRow?.Invoke(this, e);
             if (e.Handled)
             {
                 return;
@@ -432,12 +397,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                     continue;
                 }
                 object value = GetValue(row, column.FieldName);
-                CustomRowCellEditEventArgs edit = new CustomRowCellEditEventArgs(handle, column, column.ColumnEdit ?? DefaultItem);
-                CustomRowCellEditEventHandler editHandler = this.CustomRowCellEdit;
-                if (editHandler != null)
-                {
-                    editHandler(this, edit);
-                }
+                CustomRowCellEditEventArgs edit = new CustomRowCellEditEventArgs { RowHandle = handle, Column = column, RepositoryItem = column.ColumnEdit ?? DefaultItem };
+                this.CustomRowCellEdit?.Invoke(this, edit);
                 RepositoryItem item = edit.RepositoryItem ?? DefaultItem;
                 BaseEditViewInfo viewInfo = item.CreateViewInfo();
                 viewInfo.Bounds = cell;
@@ -445,27 +406,23 @@ namespace DevExpress.XtraGrid.Views.Grid
                 viewInfo.CalcViewInfo(g);
                 AppearanceObject appearance = column.AppearanceCell.Clone();
                 this.ApplyDefaults(appearance, focused);
-                RowCellCustomDrawEventHandler drawHandler = this.CustomDrawCell;
-                if (drawHandler != null)
+                this.CustomDrawCell?.Invoke(this, new RowCellCustomDrawEventArgs
                 {
-                    drawHandler(this, new RowCellCustomDrawEventArgs(g, column, handle, value, appearance, new GridCellInfo(viewInfo)));
-                }
+                    Graphics = g,
+                    Column = column,
+                    RowHandle = handle,
+                    CellValue = value,
+                    Appearance = appearance,
+                    Cell = new GridCellInfo(viewInfo)
+                });
                 GraphicsState state = g.Save();
                 g.IntersectClip(cell);
                 item.Draw(g, viewInfo, appearance);
                 g.Restore(state);
-                if (item.IsAnimated)
+                if (item is RepositoryItemMarqueeProgressBar)
                 {
                     this.gridControl.AddAnimatedArea(cell);
                 }
-                if (this.OptionsView.ShowVerticalLines != DefaultBoolean.False)
-                {
-                    g.DrawLine(SystemPens.ControlLight, cell.Right - 1, cell.Y, cell.Right - 1, cell.Bottom - 1);
-                }
-            }
-            if (this.OptionsView.ShowHorizontalLines != DefaultBoolean.False)
-            {
-                g.DrawLine(SystemPens.ControlLight, indent, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
             }
         }
 
@@ -495,7 +452,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        /// <summary>A displayed row and its vertical extent in content coordinates.</summary>
         private sealed class RowInfo
         {
             public int Handle;

@@ -18,7 +18,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public partial class GridView : BaseView, ISupportInitialize
     {
-        /// <summary>The handle of no row.</summary>
         internal const int InvalidRowHandle = int.MinValue;
 
         private static readonly RepositoryItemTextEdit DefaultItem = new RepositoryItemTextEdit();
@@ -38,13 +37,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Creates an empty view.</summary>
         public GridView()
         {
-            this.Appearance = new GridViewAppearances();
-            this.Columns = new GridColumnCollection(this);
-            this.SortInfo = new GridColumnSortInfoCollection(this);
-            this.OptionsBehavior = new GridOptionsBehavior();
-            this.OptionsSelection = new GridOptionsSelection();
-            this.OptionsView = new GridOptionsView();
-            this.GroupFormat = "{0}: [#image]{1} {2}";
+            this.Columns = new GridItemCollection<GridColumn>(column =>
+            {
+                column.View = this;
+                this.LayoutChanged();
+            });
+            this.SortInfo = new GridItemCollection<GridColumnSortInfo>(info => this.RefreshData());
         }
 
         /// <summary>Raised before a data cell is painted.</summary>
@@ -75,13 +73,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MouseEventHandler MouseDown;
 
         /// <summary>Appearances of the view's elements.</summary>
-        public GridViewAppearances Appearance { get; private set; }
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
 
-        /// <summary>Border around the view.</summary>
+        /// <summary>Border around the view (none is drawn).</summary>
         public BorderStyles BorderStyle { get; set; }
 
         /// <summary>The columns.</summary>
-        public GridColumnCollection Columns { get; private set; }
+        public GridItemCollection<GridColumn> Columns { get; }
 
         /// <summary>How the focused row is outlined.</summary>
         public DrawFocusRectStyle FocusRectStyle { get; set; }
@@ -89,10 +87,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The grid control that shows the view.</summary>
         public GridControl GridControl
         {
-            get
-            {
-                return this.gridControl;
-            }
+            get { return this.gridControl; }
             set
             {
                 this.gridControl = value;
@@ -107,10 +102,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>How many of the first SortInfo columns group the rows.</summary>
         public int GroupCount
         {
-            get
-            {
-                return this.groupCount;
-            }
+            get { return this.groupCount; }
             set
             {
                 this.groupCount = Math.Max(0, value);
@@ -119,30 +111,27 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Group row text: {0} caption, {1} value text, {2} summary (always empty); [#image] adds nothing.</summary>
-        public string GroupFormat { get; set; }
+        public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
 
         /// <summary>The view's name.</summary>
         public string Name { get; set; }
 
         /// <summary>Behaviour options.</summary>
-        public GridOptionsBehavior OptionsBehavior { get; private set; }
+        public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
 
         /// <summary>Selection options.</summary>
-        public GridOptionsSelection OptionsSelection { get; private set; }
+        public GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
 
         /// <summary>Display options.</summary>
-        public GridOptionsView OptionsView { get; private set; }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
 
         /// <summary>The sort order; its first GroupCount entries are the grouped columns.</summary>
-        public GridColumnSortInfoCollection SortInfo { get; private set; }
+        public GridItemCollection<GridColumnSortInfo> SortInfo { get; }
 
         /// <summary>The focused row (data or group handle); setting it raises FocusedRowChanged when it changes.</summary>
         public int FocusedRowHandle
         {
-            get
-            {
-                return this.focusedRowHandle;
-            }
+            get { return this.focusedRowHandle; }
             set
             {
                 int handle = this.IsDataRow(value) || this.IsGroupRow(value) ? value : InvalidRowHandle;
@@ -152,11 +141,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
                 this.focusedRowHandle = handle;
                 this.Invalidate();
-                FocusedRowChangedEventHandler handler = this.FocusedRowChanged;
-                if (handler != null)
-                {
-                    handler(this, new FocusedRowChangedEventArgs(handle));
-                }
+                this.FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs { FocusedRowHandle = handle });
             }
         }
 
@@ -166,7 +151,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             get { return this.handleToList.Length; }
         }
 
-        /// <summary>Number of grouping levels in effect.</summary>
         private int GroupLevels
         {
             get { return Math.Min(this.groupCount, this.SortInfo.Items.Count); }
@@ -246,15 +230,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return string.Empty;
             }
             string valueText = group.Value == null ? string.Empty : group.Value.ToString();
-            string format = (this.GroupFormat ?? string.Empty).Replace("[#image]", string.Empty);
-            try
-            {
-                return string.Format(format, group.Column.Caption, valueText, string.Empty);
-            }
-            catch (FormatException)
-            {
-                return valueText;
-            }
+            string format = (this.GroupFormat ?? "{1}").Replace("[#image]", string.Empty);
+            return string.Format(format, group.Column.Caption, valueText, string.Empty);
         }
 
         /// <summary>A cell's value, read from the row object's FieldName property.</summary>
@@ -272,16 +249,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 return;
             }
-            if (value != null && !property.PropertyType.IsInstanceOfType(value))
-            {
-                value = Convert.ChangeType(value, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
-            }
             property.SetValue(row, value);
-            CellValueChangedEventHandler handler = this.CellValueChanged;
-            if (handler != null)
-            {
-                handler(this, new CellValueChangedEventArgs(rowHandle, column));
-            }
+            this.CellValueChanged?.Invoke(this, new CellValueChangedEventArgs { RowHandle = rowHandle, Column = column });
             this.Invalidate();
         }
 
@@ -326,17 +295,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Grouping level of a column, or -1.</summary>
         internal int GetGroupIndex(GridColumn column)
         {
-            for (int i = 0; i < this.GroupLevels; i++)
-            {
-                if (this.SortInfo.Items[i].Column == column)
-                {
-                    return i;
-                }
-            }
-            return -1;
+            return this.SortInfo.Items.FindIndex(0, this.GroupLevels, info => info.Column == column);
         }
 
-        /// <summary>Called by the grid control when its DataSource is set.</summary>
         internal void OnDataSourceChanged()
         {
             this.TopOffset = 0;
@@ -470,11 +431,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Compares two values of a sorted column, through CustomColumnSort for Custom columns.</summary>
         private int CompareValues(GridColumn column, object value1, object value2)
         {
-            CustomColumnSortEventHandler handler = this.CustomColumnSort;
-            if (column.SortMode == ColumnSortMode.Custom && handler != null)
+            if (column.SortMode == ColumnSortMode.Custom && this.CustomColumnSort != null)
             {
-                CustomColumnSortEventArgs e = new CustomColumnSortEventArgs(column, value1, value2);
-                handler(this, e);
+                CustomColumnSortEventArgs e = new CustomColumnSortEventArgs { Column = column, Value1 = value1, Value2 = value2 };
+                this.CustomColumnSort(this, e);
                 if (e.Handled && e.Result != 0)
                 {
                     return e.Result;
@@ -496,7 +456,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             return text != 0 ? text : string.CompareOrdinal(value1.ToString(), value2.ToString());
         }
 
-        /// <summary>A group row: one value of one grouped column.</summary>
         private sealed class GroupNode
         {
             public int Handle;
@@ -523,15 +482,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         internal GridViewAppearances()
         {
-            this.FocusedRow = new AppearanceObject();
-            this.GroupRow = new AppearanceObject();
         }
 
         /// <summary>Look of the focused row.</summary>
-        public AppearanceObject FocusedRow { get; private set; }
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
 
         /// <summary>Look of group rows.</summary>
-        public AppearanceObject GroupRow { get; private set; }
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
     }
 
     /// <summary>
@@ -541,11 +498,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         internal GridOptionsBehavior()
         {
-            this.Editable = true;
         }
 
         /// <summary>Whether cells open an in-place editor (this grid never does).</summary>
-        public bool Editable { get; set; }
+        public bool Editable { get; set; } = true;
     }
 
     /// <summary>
@@ -553,6 +509,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public class GridOptionsSelection
     {
+        internal GridOptionsSelection()
+        {
+        }
+
         /// <summary>Whether the focused cell gets its own look (this grid never gives it one).</summary>
         public bool EnableAppearanceFocusedCell { get; set; }
 
@@ -565,6 +525,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public class GridOptionsView
     {
+        internal GridOptionsView()
+        {
+        }
+
         /// <summary>Rows grow to fit wrapped text (memo cells).</summary>
         public bool RowAutoHeight { get; set; }
 
@@ -580,21 +544,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Whether the group panel is shown.</summary>
         public bool ShowGroupPanel { get; set; }
 
-        /// <summary>Lines between data rows unless False.</summary>
+        /// <summary>Lines between data rows (none are drawn).</summary>
         public DefaultBoolean ShowHorizontalLines { get; set; }
 
         /// <summary>Whether the row indicator column is shown.</summary>
         public bool ShowIndicator { get; set; }
 
-        /// <summary>Lines between cells unless False.</summary>
+        /// <summary>Lines between cells (none are drawn).</summary>
         public DefaultBoolean ShowVerticalLines { get; set; }
     }
 
-    /// <summary>How the focused row is outlined.</summary>
+    /// <summary>How the focused row is outlined; this grid marks it by colour only and draws no rectangle.</summary>
     public enum DrawFocusRectStyle
     {
-        /// <summary>A dotted rectangle around the focused row while the grid has focus.</summary>
-        RowFocus,
+        /// <summary>The default.</summary>
+        Default,
         /// <summary>No rectangle.</summary>
         None
     }
@@ -607,18 +571,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// </summary>
     public class CustomRowCellEditEventArgs : EventArgs
     {
-        internal CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem repositoryItem)
+        internal CustomRowCellEditEventArgs()
         {
-            this.RowHandle = rowHandle;
-            this.Column = column;
-            this.RepositoryItem = repositoryItem;
         }
 
         /// <summary>The data row handle.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; internal set; }
 
         /// <summary>The column.</summary>
-        public GridColumn Column { get; private set; }
+        public GridColumn Column { get; internal set; }
 
         /// <summary>The item that paints the cell.</summary>
         public RepositoryItem RepositoryItem { get; set; }

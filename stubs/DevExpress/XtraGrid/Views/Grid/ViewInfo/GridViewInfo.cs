@@ -15,7 +15,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         /// <summary>The editor view info the cell is painted from (a CheckEditViewInfo for check items).</summary>
-        public BaseEditViewInfo ViewInfo { get; private set; }
+        public BaseEditViewInfo ViewInfo { get; }
     }
 
     /// <summary>
@@ -32,13 +32,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         /// <summary>The kind of element at the point.</summary>
-        public GridHitTest HitTest { get; private set; }
+        public GridHitTest HitTest { get; }
 
         /// <summary>The column of the cell at the point, or null.</summary>
-        public GridColumn Column { get; private set; }
+        public GridColumn Column { get; }
 
         /// <summary>The row at the point (a data or group row handle), or an invalid handle.</summary>
-        public int RowHandle { get; private set; }
+        public int RowHandle { get; }
 
         /// <summary>True over a data cell.</summary>
         public bool InRowCell
@@ -47,7 +47,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         }
 
         /// <summary>True over a group row's expand button.</summary>
-        internal bool InGroupButton { get; private set; }
+        internal bool InGroupButton { get; }
     }
 
     /// <summary>Kind of element at a point of the grid.</summary>
