@@ -113,6 +113,7 @@ namespace PriroRio.UpdateView.Example
             }
 
             this.view.EndUpdate();
+            this.view.DisplayHiddenUpdateCount(this.updates.Count(update => update.Hidden));
         }
 
         public void UpdateChecked(List<UpdateBase> changed)

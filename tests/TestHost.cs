@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using PriroRio.Common;
 using PriroRio.UpdatePresentation;
+using PriroRio.UpdateView.Controls;
 using PriroRio.UpdateView.ListOfUpdatesViews.GridControl;
 using Xunit;
 
@@ -118,9 +119,12 @@ namespace PriroRio.UpdateView.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// The page's control of that name, leaving out the notification rows' own controls.
+        /// </summary>
         public T Find<T>(string name) where T : Control
         {
-            return (T)this.Form.Controls.Find(name, true).Single();
+            return (T)this.Form.Controls.Find(name, true).Single(c => !Ui.Ancestors(c).Any(a => a is UsXtraNotificationControl));
         }
 
         public int Handle(UpdateBase update)
@@ -141,6 +145,23 @@ namespace PriroRio.UpdateView.Tests
         public void Focus(UpdateBase update)
         {
             this.View.FocusedRowHandle = this.Handle(update);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The row handle of the severity group that holds the data row.
+        /// </summary>
+        public int SeverityGroup(int handle)
+        {
+            return this.View.GetParentRowHandle(this.View.GetParentRowHandle(handle));
+        }
+
+        /// <summary>
+        /// Presses a key on the grid, as the user does.
+        /// </summary>
+        public void Press(Keys key)
+        {
+            Ui.Invoke(this.View.GridControl, "OnKeyDown", new KeyEventArgs(key));
             Application.DoEvents();
         }
 
@@ -171,6 +192,7 @@ namespace PriroRio.UpdateView.Tests
         public void Dispose()
         {
             this.Form.Dispose();
+            Ui.StopAnswering();
         }
     }
 
@@ -179,15 +201,18 @@ namespace PriroRio.UpdateView.Tests
     /// </summary>
     internal static class Ui
     {
+        private static readonly List<Timer> answers = new List<Timer>();
+
         /// <summary>
         /// Answers the next form of type T that opens, from a timer that runs in its modal loop.
         /// </summary>
         public static Timer Answer<T>(Action<T> answer) where T : Form
         {
             Timer timer = new Timer { Interval = 50 };
+            answers.Add(timer);
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (form != null)
                 {
                     timer.Dispose();
@@ -196,6 +221,23 @@ namespace PriroRio.UpdateView.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Stops the answers that no dialog has taken.
+        /// </summary>
+        public static void StopAnswering()
+        {
+            answers.ForEach(timer => timer.Dispose());
+            answers.Clear();
+        }
+
+        public static IEnumerable<Control> Ancestors(Control control)
+        {
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                yield return parent;
+            }
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace PriroRio.Common
         public List<UpdateBase> ChainedUpdates { get; private set; }
 
         /// <summary>
-        /// Updates that this one includes, by id.
+        /// Updates that include this one, by id.
         /// </summary>
         public Dictionary<string, UpdateBase> InclusiveUpdates { get; private set; }
 

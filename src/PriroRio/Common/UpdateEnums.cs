@@ -22,6 +22,7 @@ namespace PriroRio.Common
     /// </summary>
     public enum UpdateSoftwareType
     {
+        OtherThirdParty,
         AdvisoryDocument,
         Application,
         Distribution,
@@ -29,7 +30,6 @@ namespace PriroRio.Common
         ExtensionToolkit,
         Firmware,
         Module,
-        OtherThirdParty,
         OuterDocuments,
         Runtime,
         Toolkit,
