@@ -6,16 +6,12 @@ using DevExpress.XtraEditors;
 using PriroRio.Common;
 using PriroRio.UpdateView.Dialogs;
 using Xunit;
+using static PriroRio.UpdateView.Tests.Ui;
 
 namespace PriroRio.UpdateView.Tests
 {
     public class DialogTests
     {
-        private static string Text(string name)
-        {
-            return ResourceUtils.GetResourceString(name);
-        }
-
         [Fact]
         public void MessageBoxReturnsTheClickedButtonAndTheCheckboxState()
         {

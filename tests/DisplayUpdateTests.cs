@@ -2,17 +2,13 @@ using System;
 using PriroRio.Common;
 using PriroRio.UpdateView.ListOfUpdatesViews.GridControl;
 using Xunit;
+using static PriroRio.UpdateView.Tests.Ui;
 using Behavior = PriroRio.UpdateView.ListOfUpdatesViews.GridControl.DisplayUpdate.CheckboxBehavior;
 
 namespace PriroRio.UpdateView.Tests
 {
     public class DisplayUpdateTests
     {
-        private static string Text(string name)
-        {
-            return ResourceUtils.GetResourceString(name);
-        }
-
         [Fact]
         public void StatusIndicatorNamesTheStateThenThePauseThenUrgencyThenNewness()
         {

@@ -8,16 +8,12 @@ using PriroRio.UpdateView.Controls;
 using PriroRio.UpdateView.Dialogs;
 using PriroRio.UpdateView.ListOfUpdatesViews.GridControl;
 using Xunit;
+using static PriroRio.UpdateView.Tests.Ui;
 
 namespace PriroRio.UpdateView.Tests
 {
     public class PageTests
     {
-        private static string Text(string name)
-        {
-            return ResourceUtils.GetResourceString(name);
-        }
-
         private static string Heading(string section, object status)
         {
             return string.Format(Text("UpdateListSectionTitle_DisplayFormat"), Text(section), status);
@@ -321,7 +317,7 @@ namespace PriroRio.UpdateView.Tests
                 string details = null;
                 Ui.Answer<NotificationDescriptionDialog>(dialog =>
                 {
-                    details = string.Join("|", Ui.All<Label>(dialog).Where(l => l.Visible).OrderBy(l => l.Top).Select(l => l.Text));
+                    details = string.Join("|", new[] { "titleLabel", "descriptionLabel", "urlLinkLabel" }.Select(name => dialog.Controls[name].Text));
                     dialog.Close();
                 });
                 Ui.Click(host.Find<GroupControl>("notificationsGroupControl"), Text("UserNotification_Button_Details"));

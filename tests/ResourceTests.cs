@@ -4,16 +4,12 @@ using DevExpress.XtraEditors;
 using PriroRio.Common;
 using PriroRio.UpdateView.ListOfUpdatesViews.GridControl;
 using Xunit;
+using static PriroRio.UpdateView.Tests.Ui;
 
 namespace PriroRio.UpdateView.Tests
 {
     public class ResourceTests
     {
-        private static string Text(string name)
-        {
-            return ResourceUtils.GetResourceString(name);
-        }
-
         [Fact]
         public void LocalizeSetsEachControlOfThePageToItsResourceAndKeepsTheRest()
         {

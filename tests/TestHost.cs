@@ -224,6 +224,14 @@ namespace PriroRio.UpdateView.Tests
         }
 
         /// <summary>
+        /// The resource text of that name.
+        /// </summary>
+        public static string Text(string name)
+        {
+            return ResourceUtils.GetResourceString(name);
+        }
+
+        /// <summary>
         /// Stops the answers that no dialog has taken.
         /// </summary>
         public static void StopAnswering()

@@ -6,16 +6,12 @@ using PriroRio.Common;
 using PriroRio.UpdateView.Dialogs;
 using UglyToad.PdfPig;
 using Xunit;
+using static PriroRio.UpdateView.Tests.Ui;
 
 namespace PriroRio.UpdateView.Tests
 {
     public class UpdateListTests
     {
-        private static string Text(string name)
-        {
-            return ResourceUtils.GetResourceString(name);
-        }
-
         private static UpdateBase[] Updates()
         {
             UpdateBase editor = Ui.Update("editor", size: 3 * 1024 * 1024);

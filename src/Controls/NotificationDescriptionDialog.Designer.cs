@@ -17,15 +17,17 @@ namespace PriroRio.UpdateView.Controls
 
         private void InitializeComponent()
         {
-            this.titleLabel = new System.Windows.Forms.Label();
-            this.descriptionLabel = new System.Windows.Forms.Label();
+            this.titleLabel = new DevExpress.XtraEditors.LabelControl();
+            this.descriptionLabel = new DevExpress.XtraEditors.LabelControl();
             this.urlLinkLabel = new System.Windows.Forms.LinkLabel();
             this.closeButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // titleLabel
             // 
-            this.titleLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.titleLabel.AllowHtmlString = true;
+            this.titleLabel.Appearance.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.titleLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.titleLabel.Location = new System.Drawing.Point(12, 12);
             this.titleLabel.Name = "titleLabel";
             this.titleLabel.Size = new System.Drawing.Size(376, 13);
@@ -34,6 +36,7 @@ namespace PriroRio.UpdateView.Controls
             // 
             // descriptionLabel
             // 
+            this.descriptionLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.descriptionLabel.Location = new System.Drawing.Point(12, 35);
             this.descriptionLabel.Name = "descriptionLabel";
             this.descriptionLabel.Size = new System.Drawing.Size(376, 13);
@@ -84,8 +87,8 @@ namespace PriroRio.UpdateView.Controls
 
         #endregion
 
-        private System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.Label descriptionLabel;
+        private DevExpress.XtraEditors.LabelControl titleLabel;
+        private DevExpress.XtraEditors.LabelControl descriptionLabel;
         private System.Windows.Forms.LinkLabel urlLinkLabel;
         private System.Windows.Forms.Button closeButton;
     }

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PriroRio.Common;
 using PriroRio.UpdateView.Properties;
@@ -25,12 +24,8 @@ namespace PriroRio.UpdateView.Controls
             this.Text = caption;
             this.closeButton.Text = Resources.Control_okButton;
 
-            // Bold tags are meant for HTML labels; a plain label would show them.
-            string title = ResourceUtils.GetNotificationTitle(notification, engine.Report, engine.RegistryUtils);
-            this.titleLabel.Text = Regex.Replace(title ?? string.Empty, "</?b>", string.Empty, RegexOptions.IgnoreCase);
+            this.titleLabel.Text = ResourceUtils.GetNotificationTitle(notification, engine.Report, engine.RegistryUtils);
             this.descriptionLabel.Text = notification.Description;
-            FitHeight(this.titleLabel);
-            FitHeight(this.descriptionLabel);
             this.urlLinkLabel.Text = notification.Url;
             bool hasUrl = !string.IsNullOrEmpty(notification.Url);
             this.urlLinkLabel.Visible = hasUrl;
@@ -50,13 +45,6 @@ namespace PriroRio.UpdateView.Controls
         private void urlLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             new UrlLauncher().LaunchUrl(this.notification.Url);
-        }
-
-        /// <summary>Makes a fixed-width label tall enough for its wrapped text.</summary>
-        private static void FitHeight(Label label)
-        {
-            Size size = TextRenderer.MeasureText(label.Text, label.Font, new Size(label.Width, int.MaxValue), TextFormatFlags.WordBreak);
-            label.Height = size.Height + 2;
         }
     }
 }

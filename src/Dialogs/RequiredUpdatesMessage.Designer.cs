@@ -17,7 +17,7 @@ namespace PriroRio.UpdateView.Dialogs
 
         private void InitializeComponent()
         {
-            this.messageLabel = new System.Windows.Forms.Label();
+            this.messageLabel = new DevExpress.XtraEditors.LabelControl();
             this.updatesListBox = new System.Windows.Forms.ListBox();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
@@ -25,6 +25,7 @@ namespace PriroRio.UpdateView.Dialogs
             // 
             // messageLabel
             // 
+            this.messageLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.messageLabel.Location = new System.Drawing.Point(12, 12);
             this.messageLabel.Name = "messageLabel";
             this.messageLabel.Size = new System.Drawing.Size(360, 13);
@@ -85,7 +86,7 @@ namespace PriroRio.UpdateView.Dialogs
 
         #endregion
 
-        private System.Windows.Forms.Label messageLabel;
+        private DevExpress.XtraEditors.LabelControl messageLabel;
         private System.Windows.Forms.ListBox updatesListBox;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;

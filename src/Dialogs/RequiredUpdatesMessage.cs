@@ -23,7 +23,6 @@ namespace PriroRio.UpdateView.Dialogs
 
             this.Text = caption;
             this.messageLabel.Text = message;
-            FitHeight(this.messageLabel);
             this.okButton.Text = Resources.Control_okButton;
             this.cancelButton.Text = Resources.Control_cancelButton;
 
@@ -41,13 +40,6 @@ namespace PriroRio.UpdateView.Dialogs
             int shift = this.messageLabel.Bottom + MessageSpacing - this.updatesListBox.Top;
             this.updatesListBox.Top += shift;
             this.ClientSize = new Size(this.ClientSize.Width, this.ClientSize.Height + shift);
-        }
-
-        /// <summary>Makes a fixed-width label tall enough for its wrapped text.</summary>
-        private static void FitHeight(Label label)
-        {
-            Size size = TextRenderer.MeasureText(label.Text, label.Font, new Size(label.Width, int.MaxValue), TextFormatFlags.WordBreak);
-            label.Height = size.Height + 2;
         }
     }
 }
