@@ -22,13 +22,18 @@ namespace PriroRio.UpdateView.Tests
                 Notification notification = new Notification(null, UpdateNotificationType.General) { Title = "Restart", Severity = NotificationSeverity.Standard };
 
                 row.SetNotificationToDisplay(notification, new TestEngine());
+                Application.DoEvents();
                 SimpleButton details = Ui.All<SimpleButton>(row).Single();
                 Assert.Equal("Restart", row.Controls.Find("titleLabelControl", true).Single().Text);
                 Assert.False(details.Visible);
+
+                // The button that appears on a shown row lies inside it, where a click finds it.
                 notification.Severity = NotificationSeverity.Locked;
                 row.SetNotificationToDisplay(notification, new TestEngine());
+                Application.DoEvents();
                 Assert.True(details.Visible);
-                details.PerformClick();
+                Assert.True(details.Parent.ClientRectangle.Contains(details.Bounds));
+                ((Button)Ui.ControlAt(row, details.Parent.Right - 10, row.Height / 2)).PerformClick();
                 Assert.Same(row, clicked);
             }
         }

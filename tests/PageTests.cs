@@ -146,7 +146,7 @@ namespace PriroRio.UpdateView.Tests
             Ui.Answer<RequiredUpdatesMessage>(dialog =>
             {
                 listed.AddRange(Ui.All<ListBox>(dialog).Single().Items.Cast<string>());
-                dialog.DialogResult = answer;
+                Ui.Click(dialog, Text(answer == DialogResult.OK ? "Control_okButton" : "Control_cancelButton"));
             });
             return listed;
         }
@@ -317,11 +317,14 @@ namespace PriroRio.UpdateView.Tests
                 string details = null;
                 Ui.Answer<NotificationDescriptionDialog>(dialog =>
                 {
-                    details = string.Join("|", new[] { "titleLabel", "descriptionLabel", "urlLinkLabel" }.Select(name => dialog.Controls[name].Text));
-                    dialog.Close();
+                    details = string.Join("|", new[] { "titleLabel", "descriptionLabel", "urlHyperlinkControl" }.Select(name => dialog.Controls[name].Text));
+                    System.IO.File.Delete(opened);
+                    Ui.Invoke(dialog.Controls["urlHyperlinkControl"], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 3, 5, 0));
+                    Ui.Click(dialog, Text("Control_okButton"));
                 });
                 Ui.Click(host.Find<GroupControl>("notificationsGroupControl"), Text("UserNotification_Button_Details"));
                 Assert.Equal("Close the editor first.|The editor must not run.|https://example.com/close", details);
+                Assert.Equal("https://example.com/close", Ui.OpenedUrl(opened));
 
                 host.Find<CheckEdit>("doNotShowCheckEdit").Checked = true;
                 host.Find<CheckEdit>("customizeCheckEdit").Checked = true;
@@ -437,11 +440,13 @@ namespace PriroRio.UpdateView.Tests
                 {
                     prompt = dialog.Controls.Find("messageLabel", true).Single().Text + "|"
                         + (((PictureBox)dialog.Controls.Find("iconBox", true).Single()).Image != null);
-                    Ui.Click(dialog, Text("Control_ProceedWithInstallationButton"));
+                    Ui.PressEnter(dialog);
                 });
                 Assert.True(host.Page.DisplayNewNotificationsMessage(true, OptionsDownloadMode.IncompatibilityPopup));
                 Assert.Equal(Text("IncompatibilitiesPrompt_Critical") + "|True", prompt);
 
+                Ui.Answer<MessageBoxDialog>(dialog => Ui.PressEnter(dialog));
+                Assert.True(host.Page.DisplayNewNotificationsMessage(false, OptionsDownloadMode.DownloadAndSendNotification));
                 Ui.Answer<MessageBoxDialog>(dialog => Ui.Click(dialog, Text("Control_ViewIncompatibilitiesButton")));
                 Assert.False(host.Page.DisplayNewNotificationsMessage(false, OptionsDownloadMode.DownloadAndSendNotification));
 

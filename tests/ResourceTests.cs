@@ -63,7 +63,6 @@ namespace PriroRio.UpdateView.Tests
                 new[] { "Viewer", null, "3.0", "Incompatibility_Expr_NameVerAndEarlier" },
                 new[] { "Viewer", "4.0", "", "Incompatibility_Expr_NameVerAndLater" },
                 new[] { "Viewer", null, null, "Incompatibility_Expr_Name" },
-                new[] { null, "5.0", null, "Incompatibility_Expr_UnknownExpression" },
                 new[] { "", null, null, "Incompatibility_Expr_Unknown" },
             };
             foreach (string[] product in products)
@@ -81,6 +80,14 @@ namespace PriroRio.UpdateView.Tests
                 Text("Control_editBarSubItem").Replace("&", ""), Text("Control_showHiddenUpdatesBarCheckItem").Replace("&", ""));
             Assert.Equal(string.Format(Text("Incompatibility_Expr_HiddenUpdate"), string.Format(Text(products[0][3]), "Viewer", "9.0", "10.0"))
                 + " " + string.Format(Text("Incompatibility_ShowHiddenUpdates"), path), ResourceUtils.GetNotificationTitle(notification, null, null));
+
+            notification.TextType = TemplateTextGeneration.NotificationTextType.UpdateIncompatibility;
+            notification.Products.Clear();
+            notification.Products.Add(new ProductVersionRange { LowestVersion = "1.0", HighestVersion = "2.0" });
+            notification.Products.Add(new ProductVersionRange { Name = "", LowestVersion = "1.0" });
+            notification.Products.Add(new ProductVersionRange { HighestVersion = "2.0" });
+            Assert.Equal(string.Format(Text("Incompatibility_Expr_UpdateList"), "an unknown product, version 1.0 through 2.0, "
+                + "an unknown product, version 1.0 and later, an unknown product, version 2.0 and earlier"), ResourceUtils.GetNotificationTitle(notification, null, null));
         }
     }
 }

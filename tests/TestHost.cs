@@ -262,6 +262,31 @@ namespace PriroRio.UpdateView.Tests
         }
 
         /// <summary>
+        /// The innermost visible control under a point of the root's client area, as a click finds it.
+        /// </summary>
+        public static Control ControlAt(Control root, int x, int y)
+        {
+            System.Drawing.Point point = new System.Drawing.Point(x, y);
+            Control child;
+            while ((child = root.GetChildAtPoint(point)) != null)
+            {
+                point.Offset(-child.Left, -child.Top);
+                root = child;
+            }
+
+            return root;
+        }
+
+        /// <summary>
+        /// Presses Enter on a form, as the user does: the form's dialog keys take it.
+        /// </summary>
+        public static void PressEnter(Form form)
+        {
+            Message key = Message.Create(form.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            form.PreProcessMessage(ref key);
+        }
+
+        /// <summary>
         /// Calls a protected event method of a control, such as OnClick.
         /// </summary>
         public static void Invoke(Control control, string method, EventArgs e)

@@ -19,8 +19,8 @@ namespace PriroRio.UpdateView.Controls
         {
             this.titleLabel = new DevExpress.XtraEditors.LabelControl();
             this.descriptionLabel = new DevExpress.XtraEditors.LabelControl();
-            this.urlLinkLabel = new System.Windows.Forms.LinkLabel();
-            this.closeButton = new System.Windows.Forms.Button();
+            this.urlHyperlinkControl = new PriroRio.UpdateView.Controls.HyperlinkControl();
+            this.closeButton = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
             // titleLabel
@@ -43,14 +43,16 @@ namespace PriroRio.UpdateView.Controls
             this.descriptionLabel.TabIndex = 1;
             this.descriptionLabel.Text = "Description";
             // 
-            // urlLinkLabel
+            // urlHyperlinkControl
             // 
-            this.urlLinkLabel.AutoSize = true;
-            this.urlLinkLabel.Location = new System.Drawing.Point(12, 58);
-            this.urlLinkLabel.Name = "urlLinkLabel";
-            this.urlLinkLabel.TabIndex = 2;
-            this.urlLinkLabel.Text = "Url";
-            this.urlLinkLabel.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.urlLinkLabel_LinkClicked);
+            this.urlHyperlinkControl.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
+            this.urlHyperlinkControl.Location = new System.Drawing.Point(12, 58);
+            this.urlHyperlinkControl.Name = "urlHyperlinkControl";
+            this.urlHyperlinkControl.Size = new System.Drawing.Size(376, 13);
+            this.urlHyperlinkControl.TabIndex = 2;
+            this.urlHyperlinkControl.Text = "Url";
+            this.urlHyperlinkControl.UseMnemonic = false;
+            this.urlHyperlinkControl.ClickHyperlink += new System.EventHandler(this.urlHyperlinkControl_ClickHyperlink);
             // 
             // closeButton
             // 
@@ -70,7 +72,7 @@ namespace PriroRio.UpdateView.Controls
             this.CancelButton = this.closeButton;
             this.ClientSize = new System.Drawing.Size(400, 126);
             this.Controls.Add(this.closeButton);
-            this.Controls.Add(this.urlLinkLabel);
+            this.Controls.Add(this.urlHyperlinkControl);
             this.Controls.Add(this.descriptionLabel);
             this.Controls.Add(this.titleLabel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -89,7 +91,7 @@ namespace PriroRio.UpdateView.Controls
 
         private DevExpress.XtraEditors.LabelControl titleLabel;
         private DevExpress.XtraEditors.LabelControl descriptionLabel;
-        private System.Windows.Forms.LinkLabel urlLinkLabel;
-        private System.Windows.Forms.Button closeButton;
+        private PriroRio.UpdateView.Controls.HyperlinkControl urlHyperlinkControl;
+        private DevExpress.XtraEditors.SimpleButton closeButton;
     }
 }

@@ -1,5 +1,6 @@
+using System;
 using System.Drawing;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using PriroRio.Common;
 using PriroRio.UpdateView.Properties;
 
@@ -8,7 +9,7 @@ namespace PriroRio.UpdateView.Controls
     /// <summary>
     /// Shows the full title, description and link of one notification.
     /// </summary>
-    public partial class NotificationDescriptionDialog : Form
+    public partial class NotificationDescriptionDialog : XtraForm
     {
         /// <summary>Vertical space between the stacked controls.</summary>
         private const int Spacing = 10;
@@ -26,23 +27,23 @@ namespace PriroRio.UpdateView.Controls
 
             this.titleLabel.Text = ResourceUtils.GetNotificationTitle(notification, engine.Report, engine.RegistryUtils);
             this.descriptionLabel.Text = notification.Description;
-            this.urlLinkLabel.Text = notification.Url;
+            this.urlHyperlinkControl.Text = notification.Url;
             bool hasUrl = !string.IsNullOrEmpty(notification.Url);
-            this.urlLinkLabel.Visible = hasUrl;
+            this.urlHyperlinkControl.Visible = hasUrl;
 
             // Stack the labels and fit the form height to them.
             this.descriptionLabel.Top = this.titleLabel.Bottom + Spacing;
             int bottom = this.descriptionLabel.Bottom;
             if (hasUrl)
             {
-                this.urlLinkLabel.Top = bottom + Spacing;
-                bottom = this.urlLinkLabel.Bottom;
+                this.urlHyperlinkControl.Top = bottom + Spacing;
+                bottom = this.urlHyperlinkControl.Bottom;
             }
             this.ClientSize = new Size(this.ClientSize.Width, bottom + Spacing + this.closeButton.Height + 12);
         }
 
         /// <summary>Opens the notification's address.</summary>
-        private void urlLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void urlHyperlinkControl_ClickHyperlink(object sender, EventArgs e)
         {
             new UrlLauncher().LaunchUrl(this.notification.Url);
         }

@@ -313,7 +313,7 @@ namespace PriroRio.UpdateView.Dialogs
                         PriroRio.UpdateView.Properties.Resources.Control_ViewIncompatibilitiesButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_ProceedWithInstallationButton, DialogResult.No);
                     // Set Install button as the default action
-                    this.AcceptButton = this.button2;
+                    this.AcceptButton = this.button1;
                     CancelButton = null;
                     break;
                     case AstMessageBoxButtons.ViewIncompatibilitiesProceedWithDownload:
@@ -322,7 +322,7 @@ namespace PriroRio.UpdateView.Dialogs
                         PriroRio.UpdateView.Properties.Resources.Control_ViewIncompatibilitiesButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_ProceedWithDownloadButton, DialogResult.No);
                     // Set Download button as the default action
-                    this.AcceptButton = this.button2;
+                    this.AcceptButton = this.button1;
                     CancelButton = null;
                     break;
                 case AstMessageBoxButtons.SaveDeleteContinue:

@@ -19,8 +19,8 @@ namespace PriroRio.UpdateView.Dialogs
         {
             this.messageLabel = new DevExpress.XtraEditors.LabelControl();
             this.updatesListBox = new System.Windows.Forms.ListBox();
-            this.okButton = new System.Windows.Forms.Button();
-            this.cancelButton = new System.Windows.Forms.Button();
+            this.okButton = new DevExpress.XtraEditors.SimpleButton();
+            this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
             this.SuspendLayout();
             // 
             // messageLabel
@@ -88,7 +88,7 @@ namespace PriroRio.UpdateView.Dialogs
 
         private DevExpress.XtraEditors.LabelControl messageLabel;
         private System.Windows.Forms.ListBox updatesListBox;
-        private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.Button cancelButton;
+        private DevExpress.XtraEditors.SimpleButton okButton;
+        private DevExpress.XtraEditors.SimpleButton cancelButton;
     }
 }

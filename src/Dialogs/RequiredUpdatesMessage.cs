@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using PriroRio.Common;
 using PriroRio.UpdateView.Properties;
 
@@ -9,7 +9,7 @@ namespace PriroRio.UpdateView.Dialogs
     /// <summary>
     /// Asks the user to confirm a change that also checks or unchecks the listed updates.
     /// </summary>
-    public partial class RequiredUpdatesMessage : Form
+    public partial class RequiredUpdatesMessage : XtraForm
     {
         /// <summary>Space between the message and the list of updates.</summary>
         private const int MessageSpacing = 8;

@@ -639,7 +639,7 @@ namespace PriroRio.UpdateView.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to an unknown product, version {1}{2}.
+        ///   Looks up a localized string similar to an unknown product, version {0}.
         /// </summary>
         internal static string Incompatibility_Expr_UnknownExpression {
             get {
@@ -937,7 +937,7 @@ namespace PriroRio.UpdateView.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Test stand service pack for {0} {1}..
+        ///   Looks up a localized string similar to Service pack for {0} {1}..
         /// </summary>
         internal static string UpdateDescriptionTemplate_TestStandSP {
             get {

@@ -45,7 +45,7 @@ namespace PriroRio.Common
 
         /// <summary>
         /// The product expression templates; each takes {0} name, {1} lowest and {2} highest
-        /// version.
+        /// version, except UnknownExpression ({0} the versions, worded as for a named product).
         /// </summary>
         public enum ProductExpressionType
         {
@@ -89,8 +89,7 @@ namespace PriroRio.Common
                 return notification.Title;
             }
 
-            string products = string.Join(", ", notification.Products.Select(product => string.Format(
-                getExpressionTemplate(GetProductExpressionType(product)), product.Name, product.LowestVersion, product.HighestVersion)));
+            string products = string.Join(", ", notification.Products.Select(product => GenerateProductExpression(product, getExpressionTemplate)));
             string title = string.Format(getTextTemplate(notification.TextType.Value), products);
             if (notification.TextType.Value == NotificationTextType.UpdateHidden)
             {
@@ -102,15 +101,28 @@ namespace PriroRio.Common
         }
 
         /// <summary>
+        /// Words a product by what is known of it; an unnamed product with a known version gets its
+        /// versions, worded as for a named product, in the unknown product's expression.
+        /// </summary>
+        private static string GenerateProductExpression(ProductVersionRange product, Func<ProductExpressionType, string> getExpressionTemplate)
+        {
+            ProductExpressionType type = GetProductExpressionType(product);
+            string expression = string.Format(getExpressionTemplate(type), product.Name, product.LowestVersion, product.HighestVersion);
+            return string.IsNullOrEmpty(product.Name) && type != ProductExpressionType.Unknown
+                ? string.Format(getExpressionTemplate(ProductExpressionType.UnknownExpression), expression.Trim())
+                : expression;
+        }
+
+        /// <summary>
         /// Chooses the expression from which of the name, lowest and highest version are known.
         /// </summary>
         private static ProductExpressionType GetProductExpressionType(ProductVersionRange product)
         {
             bool lowest = !string.IsNullOrEmpty(product.LowestVersion);
             bool highest = !string.IsNullOrEmpty(product.HighestVersion);
-            if (string.IsNullOrEmpty(product.Name))
+            if (string.IsNullOrEmpty(product.Name) && !lowest && !highest)
             {
-                return (lowest || highest) ? ProductExpressionType.UnknownExpression : ProductExpressionType.Unknown;
+                return ProductExpressionType.Unknown;
             }
 
             if (lowest && highest)

@@ -74,13 +74,17 @@ namespace DevExpress.XtraEditors
             return new Size(Math.Max(sideWidth, otherWidth) + insets.Horizontal, Math.Max(stackHeight, otherHeight) + insets.Vertical);
         }
 
-        /// <summary>After a layout pass, fits an AutoSize container to its children along its free sides.</summary>
+        /// <summary>
+        /// After a layout pass, fits an AutoSize container to its children along its free sides, and lays the
+        /// children out again when that changed its size.
+        /// </summary>
         public static void AutoFit(Control container, Padding insets)
         {
             if (!container.AutoSize)
             {
                 return;
             }
+            Size before = container.Size;
             Size size = PreferredSize(container, insets);
             size.Height = Math.Max(size.Height, container.MinimumSize.Height);
             size.Width = Math.Max(size.Width, container.MinimumSize.Width);
@@ -97,6 +101,10 @@ namespace DevExpress.XtraEditors
                 case DockStyle.None:
                     container.Size = size;
                     break;
+            }
+            if (container.Size != before)
+            {
+                container.LayoutEngine.Layout(container, new LayoutEventArgs(container, "Bounds"));
             }
         }
     }
