@@ -13,6 +13,7 @@ namespace PriroRio.UpdateView
     {
         private const string helpFileDirectory = "Documentation";
         private readonly string helpFileLocation;
+        private static Form helpForm;
 
         /// <summary>
         /// Initializes a new help launcher.
@@ -68,14 +69,18 @@ namespace PriroRio.UpdateView
         }
 
         /// <summary>
-        /// A fresh form with its handle created serves as the help owner, so help does not depend
-        /// on the caller's window.
+        /// One hidden form, made on the first launch, serves as the help owner, so help does not
+        /// depend on the caller's window.
         /// </summary>
         private static Form GetHelpForm()
         {
-            Form form = new Form();
-            form.CreateControl();
-            return form;
+            if (helpForm == null)
+            {
+                helpForm = new Form();
+                helpForm.CreateControl();
+            }
+
+            return helpForm;
         }
     }
 }

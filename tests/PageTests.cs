@@ -151,11 +151,11 @@ namespace PriroRio.UpdateView.Tests
             return listed;
         }
 
-        private static void Requires(UpdateBase dependent, UpdateBase required)
+        private static void Requires(UpdateBase dependent, params UpdateBase[] required)
         {
-            DependencyCluster cluster = new DependencyCluster(dependent, new[] { required });
+            DependencyCluster cluster = new DependencyCluster(dependent, required);
             dependent.RequiredDependencies.Add(cluster);
-            required.DependentDependencies.Add(cluster);
+            required[0].DependentDependencies.Add(cluster);
         }
 
         [Fact]
@@ -185,7 +185,7 @@ namespace PriroRio.UpdateView.Tests
                 UpdateBase legacy = Ui.Update("legacy", UpdateSeverity.Other);
                 UpdateBase tool = Ui.Update("tool", UpdateSeverity.Other);
                 Requires(driver, support);
-                Requires(tool, support);
+                Requires(tool, support, Ui.Update("hidden"));
                 driver.DisallowedDependencies.Add(new DependencyCluster(driver, new[] { legacy }));
                 host.Fill(driver, support, legacy, tool);
                 host.Page.SetUpdateChecked(legacy, true);
@@ -240,13 +240,16 @@ namespace PriroRio.UpdateView.Tests
                 UpdateBase suite = Ui.Update("suite");
                 UpdateBase part = Ui.Update("part");
                 UpdateBase copy = Ui.Update("copy");
+                UpdateBase piece = Ui.Update("piece");
                 part.InclusiveUpdates[suite.Id] = suite;
+                piece.InclusiveUpdates[part.Id] = part;
                 suite.DuplicateUpdates.Add(copy);
-                host.Fill(suite, part, copy);
+                host.Fill(suite, part, copy, piece);
 
                 host.ClickCheck(suite);
                 host.ClickCheck(part);
                 Assert.True(host.Row(part).DisabledDueToInclusion);
+                Assert.True(host.Row(piece).DisabledDueToInclusion);
                 Assert.True(part.AlreadyIncluded);
                 Assert.False(host.Row(part).Checked);
                 Assert.Equal(new[] { "Update suite" }, host.Row(copy).DuplicateUpdateNames);

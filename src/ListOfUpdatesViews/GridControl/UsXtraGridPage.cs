@@ -383,17 +383,12 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
 
         private bool ShouldDisableIfIncluded(DisplayUpdate updateControl, ref List<DisplayUpdate> processedUpdates)
         {
-            // The visited list ends the recursion when inclusion relationships form a cycle.
-            if (processedUpdates.Contains(updateControl))
-            {
-                return false;
-            }
-
             foreach (UpdateBase includedUpdate in updateControl.UpdateBase.InclusiveUpdates.Values)
             {
                 DisplayUpdate includedControl = GetControlForUpdate(includedUpdate);
 
-                if (includedControl != null)
+                // The visited list ends the recursion when inclusion relationships form a cycle.
+                if (includedControl != null && !processedUpdates.Contains(includedControl))
                 {
                     processedUpdates.Add(includedControl);
 
@@ -717,9 +712,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 {
                     // A candidate already marked for unchecking does not count as fulfilling the
                     // dependency. This is what makes removal cascade along a chain.
-                    // GetDisplayUpdate must return a row for every candidate, because this line
-                    // has no null check.
-                    var checkedPartialFill = this.usXtraGridView1.GetDisplayUpdate(antidependent.Id).Checked;
+                    var checkedPartialFill = this.IsUpdateChecked(antidependent);
 
                     if (checkedPartialFill && !dependentUpdates.Contains(antidependent))
                     {

@@ -22,6 +22,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         private Dictionary<string, DisplayUpdate> displayUpdatesLookup;
         private UsXtraGridPage parentPage;
         private Dictionary<int, PlaceholderGroupStatus> placeholderGroupLookup;
+        private System.Drawing.Font boldIndicatorFont;
         #endregion
 
         #region Properties
@@ -248,10 +249,11 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 {
                     if ((original.Checked) && (!original.DisabledDueToInclusion) && (!original.DisabledDueToDuplication) )
                     {
-                        // This is the same object that is in DisplayUpdateItems, not a copy.
-                        // Clearing IncludeChainedUpdatesInDisplaySize and CanHide here therefore
-                        // also changes the entry in the full list.
-                        DisplayUpdate du = original;
+                        // A copy of the entry in DisplayUpdateItems, so clearing
+                        // IncludeChainedUpdatesInDisplaySize and CanHide here leaves the full list
+                        // as it was.
+                        DisplayUpdate du = new DisplayUpdate(original.UpdateBase, original.Checked, !original.SspLocked, original.CanHide);
+                        SetHighestSeverityIcon(du);
                         du.IncludeChainedUpdatesInDisplaySize = false;
                         du.CanHide = false;
                         this.installingUpdates.Add(du);
@@ -782,11 +784,11 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 {
                     if (indicator.Equals(Resources.UpdateIndicator_New))
                     {
-                        e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                        e.Appearance.Font = this.boldIndicatorFont ?? (this.boldIndicatorFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold));
                     }
                     else if (indicator.Equals(Resources.UpdateIndicator_Urgent))
                     {
-                        e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold);
+                        e.Appearance.Font = this.boldIndicatorFont ?? (this.boldIndicatorFont = new System.Drawing.Font(e.Appearance.Font, System.Drawing.FontStyle.Bold));
                         e.Appearance.ForeColor = System.Drawing.Color.Red;
                     }
                 }

@@ -139,8 +139,11 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             // by the ResumeLayout at the end.
             usXtraScrollableControl.SuspendLayout();
 
-            // clear previous data
-            notificationsGroupControl.Controls.Clear();
+            // clear previous data, disposing the removed notification rows
+            while (notificationsGroupControl.Controls.Count > 0)
+            {
+                notificationsGroupControl.Controls[0].Dispose();
+            }
 
             // Visibility is reset to the full-update layout first. The lines below then hide what
             // this update does not use, so they must stay after this call.
@@ -174,9 +177,12 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             // display the chained updates
             if (update.UpdateBase.ChainedUpdates.Count > 0)
             {
-                // Old labels are cleared only when there are new ones. When there are none, the
-                // stale labels remain but the group is hidden.
-                chainedUpdatesGroupControl.Controls.Clear();
+                // Old labels are cleared and disposed only when there are new ones. When there are
+                // none, the stale labels remain but the group is hidden.
+                while (chainedUpdatesGroupControl.Controls.Count > 0)
+                {
+                    chainedUpdatesGroupControl.Controls[0].Dispose();
+                }
                 foreach (UpdateBase chainedUpdate in update.UpdateBase.ChainedUpdates)
                 {
                     LabelControl temp = new LabelControl();
