@@ -258,21 +258,20 @@ namespace PriroRio.UpdateView.Dialogs
                 // spacing are taken off first. With a 32-wide icon the first try is 475 - 44 =
                 // 431.
                 messageLabelWidth = FirstWordWrap - ((iconVisible) ? iconBox.Width + IconSpacing : 0);
-                // This holds one line's height even though it is named for two; the check below
-                // compares against twice this, i.e. "more than two lines".
-                int twoLines = (int)Math.Floor(messageLabel.Font.GetHeight());
-                Size firstAttempt = messageLabel.GetPreferredSize(new Size(messageLabelWidth, twoLines));
+                // The check below compares against twice one line's height, i.e. "more than two
+                // lines".
+                int lineHeight = (int)Math.Floor(messageLabel.Font.GetHeight());
+                Size firstAttempt = messageLabel.GetPreferredSize(new Size(messageLabelWidth, lineHeight));
 
                 // If the text still takes more than two lines at the first width, a wider second
                 // width is tried, and after that the full MaximumSize width, so longer messages
                 // get wider dialogs instead of taller ones.
-                if (firstAttempt.Height > 2 * twoLines)
+                if (firstAttempt.Height > 2 * lineHeight)
                 {
                     messageLabelWidth = SecondWordWrap - ((iconVisible) ? iconBox.Width + IconSpacing : 0);
-                    int threeLines = (int)Math.Floor(messageLabel.Font.GetHeight());
-                    Size secondAttempt = messageLabel.GetPreferredSize(new Size(messageLabelWidth, threeLines));
+                    Size secondAttempt = messageLabel.GetPreferredSize(new Size(messageLabelWidth, lineHeight));
 
-                    if (secondAttempt.Height > 3 * threeLines)
+                    if (secondAttempt.Height > 3 * lineHeight)
                     {
                         messageLabelWidth = messageLabel.MaximumSize.Width;
                     }
@@ -286,13 +285,13 @@ namespace PriroRio.UpdateView.Dialogs
 
         private int SetupButtons(AstMessageBoxButtons buttons)
         {
-            int buttons_visible;
+            int buttonsVisible;
 
             switch (buttons)
             {
                 case AstMessageBoxButtons.YesNo:
                     // First set button text, then set dialog result.
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_yesButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_noButton, DialogResult.No);
@@ -300,7 +299,7 @@ namespace PriroRio.UpdateView.Dialogs
                     CancelButton = null;
                     break;
                 case AstMessageBoxButtons.OKCancel:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_okButton, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_cancelButton, DialogResult.Cancel);
@@ -308,7 +307,7 @@ namespace PriroRio.UpdateView.Dialogs
                     CancelButton = null;
                     break;
                 case AstMessageBoxButtons.ViewIncompatibilitiesProceedWithInstallation:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_ViewIncompatibilitiesButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_ProceedWithInstallationButton, DialogResult.No);
@@ -317,7 +316,7 @@ namespace PriroRio.UpdateView.Dialogs
                     CancelButton = null;
                     break;
                     case AstMessageBoxButtons.ViewIncompatibilitiesProceedWithDownload:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_ViewIncompatibilitiesButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_ProceedWithDownloadButton, DialogResult.No);
@@ -326,7 +325,7 @@ namespace PriroRio.UpdateView.Dialogs
                     CancelButton = null;
                     break;
                 case AstMessageBoxButtons.SaveDeleteContinue:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_SaveAndExitButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_DeleteAndExitButton, DialogResult.No,
                         PriroRio.UpdateView.Properties.Resources.Control_ContinueDownloadingButton, DialogResult.Cancel);
@@ -334,7 +333,7 @@ namespace PriroRio.UpdateView.Dialogs
                     CancelButton = null;
                     break;
                 case AstMessageBoxButtons.ResumeDiscard:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_ResumeSessionButton, DialogResult.Yes,
                         PriroRio.UpdateView.Properties.Resources.Control_DiscardSessionButton, DialogResult.No);
@@ -343,7 +342,7 @@ namespace PriroRio.UpdateView.Dialogs
                     break;
                 case AstMessageBoxButtons.OK:
                 default:
-                    buttons_visible = this.SetButtonText(null, DialogResult.OK,
+                    buttonsVisible = this.SetButtonText(null, DialogResult.OK,
                         null, DialogResult.OK,
                         null, DialogResult.OK,
                         PriroRio.UpdateView.Properties.Resources.Control_okButton, DialogResult.OK);
@@ -353,7 +352,7 @@ namespace PriroRio.UpdateView.Dialogs
                     break;
             }
 
-            return buttons_visible;
+            return buttonsVisible;
         }
 
         /// <summary>
@@ -368,7 +367,7 @@ namespace PriroRio.UpdateView.Dialogs
         {
             int buttonsVisible = 0;
 
-            button4.Visible = (button4text == null) ? false : true;
+            button4.Visible = button4text != null;
             if (button4text != null)
             {
                 button4.Text = button4text;
@@ -376,7 +375,7 @@ namespace PriroRio.UpdateView.Dialogs
                 buttonsVisible++;
             }
 
-            button3.Visible = (button3text == null) ? false : true;
+            button3.Visible = button3text != null;
             if (button3text != null)
             {
                 button3.Text = button3text;
@@ -384,7 +383,7 @@ namespace PriroRio.UpdateView.Dialogs
                 buttonsVisible++;
             }
 
-            button2.Visible = (button2text == null) ? false : true;
+            button2.Visible = button2text != null;
             if (button2text != null)
             {
                 button2.Text = button2text;
@@ -392,7 +391,7 @@ namespace PriroRio.UpdateView.Dialogs
                 buttonsVisible++;
             }
 
-            button1.Visible = (button1text == null) ? false : true;
+            button1.Visible = button1text != null;
             if (button1text != null)
             {
                 button1.Text = button1text;
