@@ -63,9 +63,7 @@ namespace PriroRio.UpdateView
         /// </summary>
         private static void ShowHelpErrorMessage(Control control)
         {
-            AstMessageBoxButtons buttons = AstMessageBoxButtons.OK;
-            IWin32Window owner = control;
-            AstMessageBox.Show(Resources.HelpDocumentNotFoundBody, Resources.HelpDocumentNotFoundTitle, AstMessageBoxIcon.Warning, buttons, null, null, null, true, true, owner);
+            AstMessageBox.Show(Resources.HelpDocumentNotFoundBody, Resources.HelpDocumentNotFoundTitle, AstMessageBoxIcon.Warning, AstMessageBoxButtons.OK, null, null, null, true, true, control);
         }
 
         /// <summary>

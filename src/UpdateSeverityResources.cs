@@ -11,8 +11,7 @@ namespace PriroRio.UpdateView
          /// </summary>
          public static Image GetSectionIconForUpdate(UpdateBase update)
         {
-            UpdateSeverity severity = update.Severity;
-            switch(severity)
+            switch(update.Severity)
             {
                 case UpdateSeverity.Urgent:
                     return Resources.Urgent;

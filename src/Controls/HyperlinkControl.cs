@@ -18,8 +18,7 @@ namespace PriroRio.UpdateView.Controls
         {
             AppearanceObject appearance = new AppearanceObject();
 
-            Font baseFont = appearance.Font;
-            appearance.Font = new Font(baseFont, FontStyle.Underline);
+            appearance.Font = new Font(appearance.Font, FontStyle.Underline);
             appearance.ForeColor = Color.Blue;
 
             // Sets the appearance's private parent field through reflection so the underline and
@@ -45,9 +44,7 @@ namespace PriroRio.UpdateView.Controls
             {
                 // Only clicks inside the text rectangle count, so empty label area around the text
                 // stays inert.
-                Rectangle rect = ViewInfo.TextRect;
-
-                if (rect.Contains(e.Location))
+                if (ViewInfo.TextRect.Contains(e.Location))
                     OnClickHyperlink(e);
             }
         }
@@ -78,8 +75,7 @@ namespace PriroRio.UpdateView.Controls
         /// </summary>
         private void UpdateCurrentCursor(Point location)
         {
-            Rectangle rect = ViewInfo.TextRect;
-            Cursor.Current = rect.Contains(location) ? Cursors.Hand : DefaultCursor;
+            Cursor.Current = ViewInfo.TextRect.Contains(location) ? Cursors.Hand : DefaultCursor;
         }
     }
 }

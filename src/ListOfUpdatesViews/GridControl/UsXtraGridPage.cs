@@ -203,9 +203,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
 
         public bool DisplayWarningMessages(IEnumerable<Notification> enumerable)
         {
-            bool res = false;
-
-            return res;
+            return false;
         }
 
         public void SelectAllCritical()
@@ -265,17 +263,15 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 }
                 catch (IOException)
                 {
-                    AstMessageBoxButtons ok = AstMessageBoxButtons.OK;
                     AstMessageBox.Show(UpdateView.Properties.Resources.SaveErrorString,
                         UpdateView.Properties.Resources.SaveErrorTitle, 
-                        AstMessageBoxIcon.Warning, ok);
+                        AstMessageBoxIcon.Warning, AstMessageBoxButtons.OK);
                 }
                 catch
                 {
-                    AstMessageBoxButtons ok = AstMessageBoxButtons.OK;
                     AstMessageBox.Show(UpdateView.Properties.Resources.SaveGeneralError,
                         UpdateView.Properties.Resources.SaveErrorTitle,
-                        AstMessageBoxIcon.Warning, ok);
+                        AstMessageBoxIcon.Warning, AstMessageBoxButtons.OK);
                 }
             }
         }
@@ -860,21 +856,19 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         {
             if (downloadMode == OptionsDownloadMode.IncompatibilityPopup)
             {
-                var severity = critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning;
-                var buttons = AstMessageBoxButtons.ViewIncompatibilitiesProceedWithInstallation;
-                DialogResult res = (DialogResult)AstMessageBox.Show(
+                DialogResult res = AstMessageBox.Show(
                     critical ? UpdateView.Properties.Resources.IncompatibilitiesPrompt_Critical :
                     UpdateView.Properties.Resources.IncompatibilitiesPrompt_Warning,
-                    icon: severity, buttons: buttons);
+                    icon: critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning,
+                    buttons: AstMessageBoxButtons.ViewIncompatibilitiesProceedWithInstallation);
                 return (res == DialogResult.No);
             }
             else  // DownloadOnly
             {
-                var severity = critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning;
-                var buttons = AstMessageBoxButtons.ViewIncompatibilitiesProceedWithDownload;
-                DialogResult res = (DialogResult)AstMessageBox.Show(
+                DialogResult res = AstMessageBox.Show(
                     Properties.Resources.IncompatibilitiesPrompt_Save,
-                    icon: severity, buttons: buttons);
+                    icon: critical ? AstMessageBoxIcon.Error : AstMessageBoxIcon.Warning,
+                    buttons: AstMessageBoxButtons.ViewIncompatibilitiesProceedWithDownload);
                 return (res == DialogResult.No);
             }
         }
