@@ -351,7 +351,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 var severity = GetHighestNotificationSeverityForUpdate(du.UpdateBase, UpdateNotificationType.Incompatible);
                 // An incompatibility at Information level does not count, so only more severe ones
                 // move focus. The loop stops at the first matching row.
-                if (severity != null && (severity != NotificationSeverity.Information || !severity.HasValue))
+                if (severity != null && severity != NotificationSeverity.Information)
                 {
                     this.gridView.MakeRowVisible(i,false);
                     this.gridView.FocusedRowHandle = i;
@@ -593,7 +593,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView1_CustomColumnSort(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs e)
+        private void gridView_CustomColumnSort(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnSortEventArgs e)
         {
             // A null group value is compared as an empty string. A caption with no match gets
             // priority 100, which sorts after the known entries, except that Other at level 0
@@ -610,7 +610,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView1_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
+        private void gridView_CustomDrawGroupRow(object sender, DevExpress.XtraGrid.Views.Base.RowObjectCustomDrawEventArgs e)
         {
             e.Handled = false;
             int level = gridView.GetRowLevel(e.RowHandle);
@@ -648,7 +648,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             }
         }
 
-        private void gridControl1_Resize(object sender, EventArgs e)
+        private void gridControl_Resize(object sender, EventArgs e)
         {
             UpdateColumnWidths();
         }
@@ -678,7 +678,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             // The layout is recalculated before the new row's details are shown, so that group
             // rows are drawn again.
@@ -693,7 +693,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void gridView1_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
+        private void gridView_CustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
         {
             if (gridView.IsDataRow(e.RowHandle))
             {
@@ -776,7 +776,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             }
 
             //Update category indicators
-            else if (e.Column.AbsoluteIndex == 2)
+            else if (e.Column == this.colIndicator)
             {
                 string indicator = e.CellValue as string;
                 // The as-cast yields null for a non-string value, and Equals on null would throw.
@@ -867,7 +867,7 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         {
             //If user clicks on a checkbox cell, just toggle the state of the checkbox instead
             //prevents very annoying requirement to hit the checkbox twice on HOVER
-            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = this.gridView.CalcHitInfo(((DevExpress.Utils.DXMouseEventArgs)e).Location);
+            DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo info = this.gridView.CalcHitInfo(e.Location);
             if (info.HitTest == DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell)
             {
                 if (info.Column == this.colChecked)

@@ -72,12 +72,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return this.View == null ? -1 : this.View.GetGroupIndex(this); }
         }
 
-        /// <summary>Position in the view's Columns collection.</summary>
-        public int AbsoluteIndex
-        {
-            get { return this.View == null ? -1 : this.View.Columns.Items.IndexOf(this); }
-        }
-
         internal GridView View { get; set; }
 
         /// <summary>The visible index as set, whether or not the column is shown.</summary>

@@ -258,7 +258,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raises MouseDown, then focuses the row pressed and toggles a group on its button or a double click.</summary>
         internal void ProcessMouseDown(MouseEventArgs e)
         {
-            this.MouseDown?.Invoke(this, new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
+            this.MouseDown?.Invoke(this, new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
             if (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)
             {
                 return;

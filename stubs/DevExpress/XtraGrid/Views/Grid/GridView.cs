@@ -69,7 +69,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Raised for characters typed while the grid control has focus.</summary>
         public event KeyPressEventHandler KeyPress;
 
-        /// <summary>Raised for mouse presses on the grid; the args are a DXMouseEventArgs in grid client coordinates.</summary>
+        /// <summary>Raised for mouse presses on the grid; the args are in grid client coordinates.</summary>
         public event MouseEventHandler MouseDown;
 
         /// <summary>Appearances of the view's elements.</summary>
