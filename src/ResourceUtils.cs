@@ -141,10 +141,10 @@ namespace PriroRio.UpdateView
                 case TemplateTextGeneration.NotificationTextType.ShowHiddenUpdatesPath:
                     // Wraps the menu path template in bold tags; the label renders HTML, so these
                     // show as bold.
-                    string unboldedPhrase = string.Format("<b>{0}</b>", Resources.Incompatibility_MenuItem);
+                    string boldedPhrase = string.Format("<b>{0}</b>", Resources.Incompatibility_MenuItem);
                     // Strips "&" mnemonic markers from the menu captions so they read as plain
                     // text in the message.
-                    return String.Format(unboldedPhrase, Resources.Control_editBarSubItem.Replace("&", ""), Resources.Control_showHiddenUpdatesBarCheckItem.Replace("&", ""));
+                    return String.Format(boldedPhrase, Resources.Control_editBarSubItem.Replace("&", ""), Resources.Control_showHiddenUpdatesBarCheckItem.Replace("&", ""));
 
                 default:
                     return string.Empty;

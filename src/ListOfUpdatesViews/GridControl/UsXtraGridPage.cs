@@ -742,9 +742,9 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
         }
 
         /// <summary>
-        /// Checks or unchecks a given NIUpdate if it exists in the update pane.
+        /// Checks or unchecks a given update if it exists in the update pane.
         /// </summary>
-        /// <param name="update">The NIUpdate to check or uncheck</param>
+        /// <param name="update">The update to check or uncheck</param>
         /// <param name="checkState">The check state to give the update.  If true, we check it, false, we uncheck it</param>
         public void SetUpdateChecked(UpdateBase update, bool checkState)
         {

@@ -185,16 +185,16 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
                 }
                 foreach (UpdateBase chainedUpdate in update.UpdateBase.ChainedUpdates)
                 {
-                    LabelControl temp = new LabelControl();
-                    temp.Text = chainedUpdate.GetDisplayName();
-                    temp.Dock = DockStyle.Top;
+                    LabelControl chainedUpdateLabel = new LabelControl();
+                    chainedUpdateLabel.Text = chainedUpdate.GetDisplayName();
+                    chainedUpdateLabel.Dock = DockStyle.Top;
 
                     // the control must change autosize mode after the labeltext has been set
-                    temp.AutoSizeMode = LabelAutoSizeMode.Vertical;
-                    temp.Padding = new System.Windows.Forms.Padding(10, 2, 0, 2);
+                    chainedUpdateLabel.AutoSizeMode = LabelAutoSizeMode.Vertical;
+                    chainedUpdateLabel.Padding = new System.Windows.Forms.Padding(10, 2, 0, 2);
 
                     // add back to the group control
-                    this.chainedUpdatesGroupControl.Controls.Add(temp);
+                    this.chainedUpdatesGroupControl.Controls.Add(chainedUpdateLabel);
                 }
                 chainedUpdatesGroupControl.Visible = true;
             }
@@ -293,9 +293,9 @@ namespace PriroRio.UpdateView.ListOfUpdatesViews.GridControl
             {
                 Notification notification = this.notifications[(UsXtraNotificationControl)sender];
                 // The dialog uses the hosting form's caption and is disposed when it closes.
-                using (NotificationDescriptionDialog notificationControl = new NotificationDescriptionDialog(notification, this.ParentForm.Text, Engine))
+                using (NotificationDescriptionDialog notificationDialog = new NotificationDescriptionDialog(notification, this.ParentForm.Text, Engine))
                 {
-                    notificationControl.ShowDialog();
+                    notificationDialog.ShowDialog();
                 }
             }
         }
